@@ -1,17 +1,13 @@
-using UnityEngine;
 using Xunit;
 
 // The game keeps its state in statics, so tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class RulesTests
+public class RulesTests : Play
 {
     [Fact]
     public void AbilityAndSkillColoursFollowTheirBands()
     {
-        FrameLoop.RegisterScene("Texts", () => new GameObject("GameTextManager").AddComponent<GameTextManager>());
-        FrameLoop.LoadScene("Texts");
-
         Assert.Equal("[FFFFFF]", GameDataManager.GetAbilityColor(29));
         Assert.Equal("[FCFD0B]", GameDataManager.GetAbilityColor(30));
         Assert.Equal("[1CFF00]", GameDataManager.GetAbilityColor(69));

@@ -1,0 +1,64 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+/// <summary>A test that plays the game through the host's scene and typed commands, on a fresh save.</summary>
+public abstract class Play : IDisposable
+{
+    protected readonly string prefs = Path.Combine(Path.GetTempPath(), "canteen-" + Guid.NewGuid() + ".txt");
+
+    protected Play()
+    {
+        Launch();
+    }
+
+    protected void Launch()
+    {
+        Game.Launch(prefs);
+    }
+
+    protected string Run(string command)
+    {
+        string output = Game.Run(command);
+        Assert.False(output.StartsWith("error:"), command + ": " + output);
+        return output;
+    }
+
+    /// <summary>The text of the first active label whose path ends with this one, or null.</summary>
+    protected string Label(string path)
+    {
+        foreach (string line in Run("show").Split('\n'))
+        {
+            int colon = line.IndexOf(": ");
+            if (colon > 0 && !line.StartsWith("[") && ("/" + line.Substring(0, colon)).EndsWith("/" + path)) return line.Substring(colon + 2);
+        }
+        return null;
+    }
+
+    /// <summary>Whether an active label or control has a path that ends with this one.</summary>
+    protected bool Shows(string path)
+    {
+        foreach (string line in Run("show").Split('\n'))
+        {
+            string shown = line.StartsWith("[") ? line.Substring(line.IndexOf(' ') + 1).Split(" = ")[0] : line.Split(": ")[0];
+            if (("/" + shown).EndsWith("/" + path)) return true;
+        }
+        return false;
+    }
+
+    /// <summary>Play, Skip, a name and Enter: the main panel.</summary>
+    protected void StartPlaying(string name = "星光")
+    {
+        Run("click Button_GamePlay");
+        Run("click Story_Label/Skip_Button");
+        Run("type name_Input " + name);
+        Run("click Name_Label/Skip_Button");
+    }
+
+    public void Dispose()
+    {
+        Assert.Empty(FrameLoop.Errors);
+        File.Delete(prefs);
+    }
+}
