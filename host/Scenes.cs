@@ -32,7 +32,7 @@ public static class Scenes
         Node<GameWWWManager>("GameWWWManager", null);
         GameObject ads = Node("GameAdsManager", null);
         ads.AddComponent<GameAdsManager>();
-        Node("GamePlayCSJManager", ads.transform, false);
+        Node<GamePlayCSJManager>("GamePlayCSJManager", ads.transform, false);
 
         Transform prefabs = Node("Prefabs", null, false).transform;
 

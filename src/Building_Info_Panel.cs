@@ -69,6 +69,11 @@ public class Building_Info_Panel : MonoBehaviour {
 		questionPanel.SetActive(true);
     }
 
+	void ClickBtn_Close()
+    {
+		Destroy(transform.gameObject);
+	}
+
 	public void UpdateUI()
     {
         // Zero is handled separately because "###,###" renders 0 as an empty string.

@@ -289,7 +289,11 @@ public class GameDataManager : MonoBehaviour
 
     public static void GetWWWGameData(JObject obj)
     {
-
+        // The record has the shape of Monster, whose field names are the JSON keys.
+        Monster monster = obj.ToObject<Monster>();
+        wwwGameData.guaiWu = monster.怪物;
+        wwwGameData.dengJi = monster.等级;
+        wwwGameData.shengMing = monster.生命;
     }
 
     //获取游戏存档

@@ -171,7 +171,7 @@ namespace UnityEngine
         static bool Ready(object wait)
         {
             if (wait is WaitForSeconds seconds) return Time.time >= seconds.until;
-            if (wait is WWW www) return www.isDone;
+            if (wait is WWW www) www.Finish();
             return true;
         }
 

@@ -1,5 +1,6 @@
 // Stand-in for Unity's WWW (UnityEngine): fetches the URL for real, http(s) with HttpClient and
-// file:// from disk. A coroutine that yields it resumes once the fetch is done.
+// file:// from disk. A coroutine that yields it resumes on the next frame, which waits for the
+// fetch to end, so that game time and a fetch's real time do not race.
 using System;
 using System.IO;
 using System.Net.Http;
@@ -24,9 +25,9 @@ namespace UnityEngine
             return await client.GetStringAsync(uri);
         }
 
-        public bool isDone
+        internal void Finish()
         {
-            get { return fetch.IsCompleted; }
+            ((IAsyncResult)fetch).AsyncWaitHandle.WaitOne();
         }
 
         public string text
