@@ -53,7 +53,7 @@ public class Building_InfoElement : MonoBehaviour {
 		// sign.
 		price.text = "¥" + GameDataManager.gameData.buluo_building[i].price.ToString("###,###");
 		earn.text = GameDataManager.gameData.buluo_building[i].earnPer.ToString("###,###") + "人/日";
-		nextLevelEarn.text = "+" + GameTextManager.deviceEarnPer[i] + "人/日";
+		nextLevelEarn.text = "+" + GameTextManager.deviceEarnPer_increaseAmount[i] + "人/日";
 		cost.text = "¥" + GameDataManager.gameData.buluo_building[i].costPer.ToString("###,###");
 
 

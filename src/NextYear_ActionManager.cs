@@ -244,8 +244,8 @@ public class NextYear_ActionManager : MonoBehaviour {
 			if (Math.Abs(time_current - time_previous) > 1.0f)
 			{
 				time_previous = time_current;
-				GameDataManager.UpdateUI_everyDay();
 				UpdateUI();
+				GameDataManager.UpdateUI_everyDay();
 			}
 		}
 	}

@@ -56,6 +56,19 @@ public abstract class Play : IDisposable
         Run("click Name_Label/Skip_Button");
     }
 
+    /// <summary>Opens buluoEvents_prefab[index] as the month's event manager does.</summary>
+    protected void Open(int index)
+    {
+        GameObject.Find("GamePlay_Panel").GetComponent<NextYear_ActionManager>().SetActionPanelActive(index);
+        Run("wait 0");
+    }
+
+    /// <summary>A chef for the staff list: the state that a roll or a rule reads.</summary>
+    protected static ZhaoPin Chef(int area, int ability, string skill = "正常", int salary = 300)
+    {
+        return new ZhaoPin { name = "厨师" + area + "_" + ability, department = GameTextManager.departmentName[area], departmentIndex = area, ability = ability, skill = skill, salary = salary, gender = 1 };
+    }
+
     public void Dispose()
     {
         Assert.Empty(FrameLoop.Errors);
