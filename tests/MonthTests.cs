@@ -53,16 +53,18 @@ public class MonthTests : Play
     [Fact]
     public void ADailyEventMovesMoneyOrReputationAndItsButtonsResumeTheMonth()
     {
+        GameDataManager.gameData.buluo_department_people = new List<ZhaoPin> { Chef(0, 50), Chef(1, 50) };
         GameDataManager.SetMoneyTotal(1000);
         GameDataManager.SetShengWang(1000);
         Open(1);
         Assert.True(GameDataManager.GetMoneyTotal() != 1000 || GameDataManager.GetShengWang() != 1000);
         Assert.NotEqual("", Label("NextYear_Action_Shijian_Panel/label_info"));
+        GameObject wrapper = GameObject.Find("NextYear_Action_Shijian(Clone)");
 
         Run("click Btn_2_Button");
         Run("wait 1.5");
 
-        Assert.False(Shows("NextYear_Action_Shijian_Panel/Btn_2_Button"));
+        Assert.True(wrapper == null);
         Assert.Equal("1年1月2日", Date());
     }
 
