@@ -117,6 +117,21 @@ public class MonthTests : Play
     }
 
     [Fact]
+    public void TheMonthEndAdPaysTheBonusAndHidesItsButton()
+    {
+        RunFrom(29);
+        int money = GameDataManager.GetMoneyTotal();
+        int reputation = GameDataManager.GetShengWang();
+
+        Run("click WatchAds_Button");
+
+        Assert.Equal((money + 2000, reputation + 100), (GameDataManager.GetMoneyTotal(), GameDataManager.GetShengWang()));
+        Assert.Equal("¥" + (money + 2000).ToString("###,###"), Label("label_buluo_moneyTotal"));
+        Assert.True(Shows("WatchAdsNotify_Panel/OK_Button"));
+        Assert.False(Shows("WatchAds_Button"));
+    }
+
+    [Fact]
     public void TheSummaryLevelsUpAtTheThresholdsAndNotOneShortAndUnlocksByLevel()
     {
         GameDataManager.SetMoneyTotal(9999);
