@@ -25,12 +25,11 @@ public static class Game
     {
         string[] parts = line.Trim().Split(' ', 2);
         string arg = parts.Length > 1 ? parts[1].Trim() : "";
+        if (parts[0] == "show") return Show();
         try
         {
             switch (parts[0])
             {
-                case "show":
-                    return Show();
                 case "click":
                     EventDelegate.Execute(Find<UIButton>(arg).onClick);
                     break;

@@ -138,7 +138,7 @@ namespace UnityEngine
 
         static GameObject FindActive(GameObject obj, string name)
         {
-            if (!obj.activeFlag || obj.destroyed) return null;
+            if (!obj.activeFlag) return null;
             if (obj.name == name) return obj;
             foreach (Transform child in obj.transform.children)
             {
@@ -231,7 +231,7 @@ namespace UnityEngine
             Transform current = this;
             foreach (string part in path.Split('/'))
             {
-                current = current.children.Find(child => child.gameObject.name == part && !child.destroyed);
+                current = current.children.Find(child => child.gameObject.name == part);
                 if (current == null) return null;
             }
             return current;
