@@ -71,7 +71,7 @@ public class Building_Info_Panel : MonoBehaviour {
 
 	void ClickBtn_Close()
     {
-		Destroy(transform.gameObject);
+		GameObject.Find("GamePlay_Panel").GetComponent<GamePlay_Panel>().ClickBtn_panel_1();
 	}
 
 	public void UpdateUI()

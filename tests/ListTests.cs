@@ -49,6 +49,8 @@ public class ListTests : Play
         Assert.StartsWith(GameTextManager.deviceName[0] + "升级到2级", Label("GameEvenNotify_Panel/label_info"));
         Run("click Building_Info_Panel(Clone)/Info_1_Sprite/Close_Button");
         Assert.False(Shows("Building_Info_Panel(Clone)/Info_1_Sprite/Close_Button"));
+        Run("click GameInfo_panel/4_Button");
+        Assert.Equal(27, Count("Building_InfoElement(Clone)/btn_upgrade"));
     }
 
     [Fact]
