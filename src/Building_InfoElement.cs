@@ -82,9 +82,9 @@ public class Building_InfoElement : MonoBehaviour {
 		int price = GameTextManager.devicePrice[mIndex] + GameTextManager.deviceEarnPer_increasePrice[mIndex] * (level - 1);
 
 		
-		// Money is deducted only when the full price is affordable; otherwise only a notice is
-		// shown.
-		if (total >= price)
+		// Money is deducted only when the full price is affordable and the level is below 5, the
+		// top; otherwise only a notice is shown.
+		if (total >= price && level < 5)
         {
 			total -= price;
 			GameDataManager.SetMoneyTotal(total);
@@ -126,6 +126,10 @@ public class Building_InfoElement : MonoBehaviour {
 			gameEvent.transform.localPosition = new Vector3(380, -513, 0);
 			string title = "食堂升级";
 			string info = "资金不足，无法升级。";
+			if (level >= 5)
+			{
+				info = "已达最高级别";
+			}
 			gameEvent.transform.Find("GameEvenNotify_Panel").GetComponent<GameEvenNotify_Panel>().SetUI(title, info);
 
 		}

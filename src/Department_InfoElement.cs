@@ -116,8 +116,8 @@ public class Department_InfoElement : MonoBehaviour {
 		int price = GameTextManager.departmentPrice[mIndex] + GameTextManager.departmentEarnPer_increasePrice[mIndex] * (level - 1);
 
 
-		// Money is spent only when the whole price is affordable.
-		if (total >= price)
+		// Money is spent only when the whole price is affordable and the level is below 5, the top.
+		if (total >= price && level < 5)
         {
 			total -= price;
 			GameDataManager.SetMoneyTotal(total);
@@ -135,15 +135,11 @@ public class Department_InfoElement : MonoBehaviour {
 			string info = GameDataManager.gameData.buluo_department[mIndex].name + "科室升级到" + level + "级，每治疗一位病人可以额外获得" + GameTextManager.departmentEarnPer_increaseAmount[mIndex] + "元的诊费。";
 			gameEvent.transform.Find("GameEvenNotify_Panel").GetComponent<GameEvenNotify_Panel>().SetUI(title, info);
 
-			// These labels are set without the currency and unit text that SetInfo adds, so they
-			// differ until the next SetInfo.
+			// These labels are set as SetInfo sets them, from the upgraded values.
 			this.level.text = GameDataManager.gameData.buluo_department[mIndex].level.ToString("###,###");
-			earn.text = GameDataManager.gameData.buluo_department[mIndex].earnPer.ToString("###,###");
-			this.price.text = GameDataManager.gameData.buluo_department[mIndex].price.ToString("###,###");
-			// Shows the absolute next-level earning (current + increase), whereas SetInfo shows
-			// only the increment.
-			int nextEarn = GameTextManager.departmentEarnPer_increaseAmount[mIndex] + GameDataManager.gameData.buluo_department[mIndex].earnPer;
-			nextLevel.text = nextEarn.ToString("###,###");
+			earn.text = "¥" + GameDataManager.gameData.buluo_department[mIndex].earnPer.ToString("###,###") + "人/日";
+			this.price.text = "¥" + GameDataManager.gameData.buluo_department[mIndex].price.ToString("###,###");
+			nextLevel.text = "+" + GameTextManager.departmentEarnPer_increaseAmount[mIndex] + "人/日";
 
 			// Recompute totals before redrawing the main UI and the panel money label.
 			GameDataManager.UpdateDataInfo();
@@ -160,6 +156,10 @@ public class Department_InfoElement : MonoBehaviour {
 			gameEvent.transform.localPosition = new Vector3(380, -513, 0);
 			string title = "设备升级";
 			string info = "资金不足，无法升级。";
+			if (level >= 5)
+			{
+				info = "已达最高级别";
+			}
 			gameEvent.transform.Find("GameEvenNotify_Panel").GetComponent<GameEvenNotify_Panel>().SetUI(title, info);
 
 		}

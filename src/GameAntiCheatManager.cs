@@ -21,9 +21,7 @@ public class GameAntiCheatManager : MonoBehaviour {
     {
         if (Instance == null)
         {
-            // Creating a MonoBehaviour with new yields an object not attached to any GameObject;
-            // Unity warns about this.
-            Instance = new GameAntiCheatManager();
+            Instance = GameObject.Find("GameAntiCheatManager").GetComponent<GameAntiCheatManager>();
             return Instance;
         }
         return Instance;

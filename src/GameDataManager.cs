@@ -962,7 +962,7 @@ public class GameDataManager : MonoBehaviour
             // The building total is shared evenly among the open departments. For example, a total
             // of 120 across 4 departments gives 30 each.
             float outsideContribution = ((float)gameData.buluo_zhaolanDaily / (float)departmentTotal);
-            float insideContributionA = GameTextManager.departmentEarnPer[i];
+            float insideContributionA = gameData.buluo_department[i].earnPer;
             float insideContributionB = 0;
             List<ZhaoPin> mList = Get_department_peopleList(i);
             for (int j = 0; j < mList.Count; j++)

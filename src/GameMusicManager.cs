@@ -79,6 +79,7 @@ public class GameMusicManager : MonoBehaviour
             // Three one-second ticks give a pause of about three seconds between tracks.
             interval = 3;
             musicEndMark = true;
+            time_previous = Time.time;
         }
 
         if(interval > 0)

@@ -433,7 +433,7 @@ public class GamePlay_Panel : MonoBehaviour
             // buluo_departmentIncome must have at least buluo_level * 2 entries.
             if(i < GameDataManager.gameData.buluo_level * 2)
             {
-                label_buluo_departmentIncome[i].text = "¥" + GameDataManager.gameData.buluo_departmentIncome[i].ToString(fmt);
+                label_buluo_departmentIncome[i].text = "¥" + GameDataManager.gameData.buluo_departmentIncome[i].ToString("#,##0");
                 label_buluo_departmentIncome[i].transform.parent.gameObject.SetActive(true);
             }
             else

@@ -12,7 +12,7 @@ public class GameWWWManager : MonoBehaviour
     {
         if (Instance == null)
         {
-            Instance = new GameWWWManager();
+            Instance = GameObject.Find("GameWWWManager").GetComponent<GameWWWManager>();
             return Instance;
         }
         else

@@ -36,7 +36,7 @@ public class NextYear_ActionManager : MonoBehaviour {
 	{
 		if (Instance == null)
 		{
-			Instance = new NextYear_ActionManager();
+			Instance = GameObject.Find("GamePlay_Panel").GetComponent<NextYear_ActionManager>();
 			return Instance;
 		}
 		else

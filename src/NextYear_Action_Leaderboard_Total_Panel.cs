@@ -67,10 +67,10 @@ public class NextYear_Action_Leaderboard_Total_Panel : MonoBehaviour {
 
 	void ClickBtn_GetReward()
 	{
-		// This can be pressed more than once, and each press adds the reward again.
 		GameDataManager.SetMoneyTotal(GameDataManager.GetMoneyTotal() + GameTextManager.leaderboardMoney[mIIndex]);
 		GameDataManager.SetShengWang(GameDataManager.GetShengWang() + GameTextManager.leaderboardShengwang[mIIndex]);
 		panel_reward.SetActive(true);
+		btn_GetReward.gameObject.SetActive(false);
 	}
 
 	void ClickBtn_OK()

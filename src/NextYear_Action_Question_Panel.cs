@@ -742,7 +742,7 @@ public class NextYear_Action_Question_Panel : MonoBehaviour
 			this.label_info.text = "下列哪个不属于我国民间四大传说之一?";
 			this.answerStr[0] = "A. 牛郎织女";
 			this.answerStr[1] = "B. 嫦娥奔月";
-			this.answerStr[2] = "C. 嫦娥奔月";
+			this.answerStr[2] = "C. 白蛇传";
 			this.answerIndex = 2;
 		}
 		else if (num == 83)

@@ -26,7 +26,6 @@ public class NextYear_Action_ZongJieDetails_Panel : MonoBehaviour
     {
         gameObject.SetActive(false);
         transform.parent.Find("NextYear_Action_ZongJie_Panel").gameObject.SetActive(true);
-        transform.parent.gameObject.SetActive(false);
     }
 
     void ClickBtn_Left()

@@ -44,7 +44,7 @@ public class NextYear_Action_ZongJie_Panel : MonoBehaviour
         btn_Ads_closeResult.onClick.Add(openDelegate);
 
         watchAdsNotify_money.text = "¥" + GameTextManager.gameAds_monthEnd[0];
-        watchAdsNotify_shengwang.text = "¥" + GameTextManager.gameAds_monthEnd[1];
+        watchAdsNotify_shengwang.text = GameTextManager.gameAds_monthEnd[1].ToString();
     }
 
     void OnEnable()
@@ -54,8 +54,8 @@ public class NextYear_Action_ZongJie_Panel : MonoBehaviour
 
     public void SetInfo()
     {
-        // Thousands-separated format, e.g. 1234567 becomes "1,234,567".
-        string dise = "###,###";
+        // Thousands-separated format, e.g. 1234567 becomes "1,234,567"; zero shows as "0".
+        string dise = "#,##0";
         //Buluo
         label_buluo_salaryTotal.text = "¥" + GameDataManager.gameData.buluo_salaryTotal.ToString(dise);
         label_buluo_costTotal.text = "¥" + GameDataManager.gameData.buluo_costTotal.ToString(dise);

@@ -18,7 +18,7 @@ public class UIRootManager : MonoBehaviour
         if (Instance == null)
         {
             uiRoot = GameObject.Find("UI Root");
-            Instance = new UIRootManager();
+            Instance = uiRoot.GetComponent<UIRootManager>();
         }
 
         return Instance;

@@ -1,12 +1,11 @@
 using System.IO;
-using UnityEngine;
 using Xunit;
 
 public class DataTests : Play
 {
     void Fetch(string url)
     {
-        GameWWWManager manager = GameObject.Find("GameWWWManager").GetComponent<GameWWWManager>();
+        GameWWWManager manager = GameWWWManager.GetInstance();
         manager.StartCoroutine(manager.WWW_getJson(url));
         Run("wait 1");
     }

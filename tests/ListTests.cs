@@ -100,6 +100,11 @@ public class ListTests : Play
         GameDataManager.SetMoneyTotal(1500);
         Run("click Department_InfoElement_0/btn_upgrade");
         Assert.Equal((500, 2), (GameDataManager.GetMoneyTotal(), GameDataManager.gameData.buluo_department[0].level));
+        GameDataManager.SetMoneyTotal(100000);
+        for (int i = 0; i < 3; i++) Run("click Department_InfoElement_0/btn_upgrade");
+        int money = GameDataManager.GetMoneyTotal();
+        Run("click Department_InfoElement_0/btn_upgrade");
+        Assert.Equal((money, 5), (GameDataManager.GetMoneyTotal(), GameDataManager.gameData.buluo_department[0].level));
 
         Run("click Department_InfoElement_0/btn_people");
         Assert.Equal("早餐区", Label("Department_people_Info_Panel(Clone)/title"));

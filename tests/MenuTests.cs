@@ -106,7 +106,7 @@ public class MenuTests : Play
         Assert.InRange(first, 0, 5);
         Assert.True(source.isPlaying);
 
-        Run("wait 5.5");
+        Run("wait 6.5");
         Assert.Equal((first + 1) % 6, Array.IndexOf(music.audios, source.clip));
         music.PlayGameOverInSeconds();
         Run("wait 6");

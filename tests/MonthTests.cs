@@ -166,6 +166,7 @@ public class MonthTests : Play
 
         Run("click btn_GetReward");
         Assert.Equal(money + 100, GameDataManager.GetMoneyTotal());
+        Assert.False(Shows("btn_GetReward"));
         Run("click NextYear_Action_Leaderboard_Total_Panel/btn_OK");
         Run("wait 1");
 

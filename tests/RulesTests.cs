@@ -42,6 +42,11 @@ public class RulesTests : Play
         Assert.Equal(241 - 10 - 13, data.buluo_profitTotal);
         Assert.Equal((100 + 218, 7 + 2), (GameDataManager.GetMoneyTotal(), GameDataManager.GetShengWang()));
 
+        // An upgraded area earns by its own earnings: 10.5 * (6 + 5.0) more.
+        GameDataManager.AddDepartmentLevel(0);
+        GameDataManager.UpdateDataInfo();
+        Assert.Equal(105 + 115, data.buluo_departmentIncome[0]);
+
         GameDataManager.gameData.buluo_department_people = new List<ZhaoPin> { Chef(0, 50, salary: 90000) };
         GameDataManager.SetShengWang(-5);
         GameDataManager.UpdateDataInfo();
