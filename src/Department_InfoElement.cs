@@ -135,11 +135,8 @@ public class Department_InfoElement : MonoBehaviour {
 			string info = GameDataManager.gameData.buluo_department[mIndex].name + "科室升级到" + level + "级，每治疗一位病人可以额外获得" + GameTextManager.departmentEarnPer_increaseAmount[mIndex] + "元的诊费。";
 			gameEvent.transform.Find("GameEvenNotify_Panel").GetComponent<GameEvenNotify_Panel>().SetUI(title, info);
 
-			// These labels are set as SetInfo sets them, from the upgraded values.
-			this.level.text = GameDataManager.gameData.buluo_department[mIndex].level.ToString("###,###");
-			earn.text = "¥" + GameDataManager.gameData.buluo_department[mIndex].earnPer.ToString("###,###") + "人/日";
-			this.price.text = "¥" + GameDataManager.gameData.buluo_department[mIndex].price.ToString("###,###");
-			nextLevel.text = "+" + GameTextManager.departmentEarnPer_increaseAmount[mIndex] + "人/日";
+			// The row is redrawn from the upgraded values.
+			SetInfo(mIndex);
 
 			// Recompute totals before redrawing the main UI and the panel money label.
 			GameDataManager.UpdateDataInfo();
