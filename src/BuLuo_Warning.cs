@@ -12,12 +12,12 @@ public class BuLuo_Warning : MonoBehaviour {
 
 	void Start () {
 		btn_Close = transform.Find("Close_Button").GetComponent<UIButton>();
-		EventDelegate paramReference4 = new EventDelegate(this, "Clickbtn_Close");
-		btn_Close.onClick.Add(paramReference4);
+		EventDelegate tempDelegate = new EventDelegate(this, "Clickbtn_Close");
+		btn_Close.onClick.Add(tempDelegate);
 
         btn_OK = transform.Find("OK_Button").GetComponent<UIButton>();
-        paramReference4 = new EventDelegate(this, "Clickbtn_OK");
-        btn_OK.onClick.Add(paramReference4);
+        tempDelegate = new EventDelegate(this, "Clickbtn_OK");
+        btn_OK.onClick.Add(tempDelegate);
     }
 
 	/// <summary>

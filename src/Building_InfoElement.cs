@@ -27,8 +27,8 @@ public class Building_InfoElement : MonoBehaviour {
 
 	void Start () {
 
-		EventDelegate paramReference5 = new EventDelegate(this, "ClickBtn_upgrade");
-		btn_upgrade.onClick.Add(paramReference5);
+		EventDelegate tempDelegate = new EventDelegate(this, "ClickBtn_upgrade");
+		btn_upgrade.onClick.Add(tempDelegate);
 
 
 		// Upgrade notices are parented under the scene object named BuLuoEvents, which must exist

@@ -21,12 +21,12 @@ public class Building_Info_Panel : MonoBehaviour {
 		SetScrollViewElements();
 
 		btn_Question = transform.Find("Info_1_Sprite/Question_Button").GetComponent<UIButton>();
-		EventDelegate paramReference4 = new EventDelegate(this, "ClickBtn_Question");
-		btn_Question.onClick.Add(paramReference4);
+		EventDelegate tempDelegate = new EventDelegate(this, "ClickBtn_Question");
+		btn_Question.onClick.Add(tempDelegate);
 
 		btn_Close = transform.Find("Info_1_Sprite/Close_Button").GetComponent<UIButton>();
-		paramReference4 = new EventDelegate(this, "ClickBtn_Close");
-		btn_Close.onClick.Add(paramReference4);
+		tempDelegate = new EventDelegate(this, "ClickBtn_Close");
+		btn_Close.onClick.Add(tempDelegate);
 
 		UpdateUI();
 	}
@@ -53,8 +53,7 @@ public class Building_Info_Panel : MonoBehaviour {
     {
 		totalElmentAmount = GameDataManager.gameData.buluo_building.Count;
 		int height = 210;
-		GameObject[] allElements = new GameObject[totalElmentAmount];
-		allElements = UIRootManager.GetInstance().SetScrollViewElements(scroll_prefab, scroll_prefab_parent, gameObject, totalElmentAmount, height);
+		GameObject[] allElements = UIRootManager.GetInstance().SetScrollViewElements(scroll_prefab, scroll_prefab_parent, gameObject, totalElmentAmount, height);
 
 		elementScripts = new Building_InfoElement[totalElmentAmount];
 		for (int i = 0; i < totalElmentAmount; i++)

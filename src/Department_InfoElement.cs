@@ -30,11 +30,11 @@ public class Department_InfoElement : MonoBehaviour {
 
 
 	void Start () {
-		EventDelegate paramReference5 = new EventDelegate(this, "ClickBtn_people");
-		btn_people.onClick.Add(paramReference5);
+		EventDelegate tempDelegate = new EventDelegate(this, "ClickBtn_people");
+		btn_people.onClick.Add(tempDelegate);
 
-		paramReference5 = new EventDelegate(this, "ClickBtn_upgrade");
-		btn_upgrade.onClick.Add(paramReference5);
+		tempDelegate = new EventDelegate(this, "ClickBtn_upgrade");
+		btn_upgrade.onClick.Add(tempDelegate);
 
 		
 		buLuoEvents = GameObject.Find("BuLuoEvents").transform;

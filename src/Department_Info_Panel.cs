@@ -22,8 +22,8 @@ public class Department_Info_Panel : MonoBehaviour {
 
 
 		btn_Question = transform.Find("Info_1_Sprite/Question_Button").GetComponent<UIButton>();
-		EventDelegate paramReference4 = new EventDelegate(this, "ClickBtn_Question");
-		btn_Question.onClick.Add(paramReference4);
+		EventDelegate tempDelegate = new EventDelegate(this, "ClickBtn_Question");
+		btn_Question.onClick.Add(tempDelegate);
 
 		UpdateUI();
 	}
@@ -48,8 +48,7 @@ public class Department_Info_Panel : MonoBehaviour {
     {
 		totalElmentAmount = GameDataManager.gameData.buluo_department.Count;
 		int height = 210;
-		GameObject[] allElements = new GameObject[totalElmentAmount];
-		allElements = UIRootManager.GetInstance().SetScrollViewElements(scroll_prefab, scroll_prefab_parent, gameObject, totalElmentAmount, height);
+		GameObject[] allElements = UIRootManager.GetInstance().SetScrollViewElements(scroll_prefab, scroll_prefab_parent, gameObject, totalElmentAmount, height);
 
 		elementScripts = new Department_InfoElement[totalElmentAmount];
 		for (int i = 0; i < totalElmentAmount; i++)

@@ -22,8 +22,8 @@ public class Department_people_InfoElement : MonoBehaviour {
 	
 
 	void Start () {
-		EventDelegate paramReference5 = new EventDelegate(this, "ClickBtn_jieGu");
-		btn_jieGu.onClick.Add(paramReference5);
+		EventDelegate tempDelegate = new EventDelegate(this, "ClickBtn_jieGu");
+		btn_jieGu.onClick.Add(tempDelegate);
 
 		buLuoEvents = GameObject.Find("BuLuoEvents").transform;
 	}

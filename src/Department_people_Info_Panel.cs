@@ -22,8 +22,8 @@ public class Department_people_Info_Panel : MonoBehaviour {
 	void Start () {
 		SetScrollViewElements();
 
-		EventDelegate paramReference4 = new EventDelegate(this, "ClickBtn_close");
-		btn_close.onClick.Add(paramReference4);
+		EventDelegate tempDelegate = new EventDelegate(this, "ClickBtn_close");
+		btn_close.onClick.Add(tempDelegate);
 
 	}
     /// <summary>
@@ -53,8 +53,7 @@ public class Department_people_Info_Panel : MonoBehaviour {
     {
 		totalElmentAmount = GameDataManager.Get_department_peopleList(mIndex).Count;
 		int height = 90;
-		GameObject[] allElements = new GameObject[totalElmentAmount];
-		allElements = UIRootManager.GetInstance().SetScrollViewElements(scroll_prefab, scroll_prefab_parent, gameObject, totalElmentAmount, height);
+		GameObject[] allElements = UIRootManager.GetInstance().SetScrollViewElements(scroll_prefab, scroll_prefab_parent, gameObject, totalElmentAmount, height);
 
 		elementScripts = new Department_people_InfoElement[totalElmentAmount];
 		for (int i = 0; i < totalElmentAmount; i++)

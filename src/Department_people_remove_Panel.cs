@@ -17,12 +17,12 @@ public class Department_people_remove_Panel : MonoBehaviour
     void Start()
     {
         btn_OK = transform.Find("OK_Button").GetComponent<UIButton>();
-        EventDelegate paramReference4 = new EventDelegate(this, "ClickBtn_OK");
-        btn_OK.onClick.Add(paramReference4);
+        EventDelegate tempDelegate = new EventDelegate(this, "ClickBtn_OK");
+        btn_OK.onClick.Add(tempDelegate);
 
         btn_NO = transform.Find("No_Button").GetComponent<UIButton>();
-        paramReference4 = new EventDelegate(this, "ClickBtn_NO");
-        btn_NO.onClick.Add(paramReference4);
+        tempDelegate = new EventDelegate(this, "ClickBtn_NO");
+        btn_NO.onClick.Add(tempDelegate);
     }
 
     public void SetUI(string title, string info, int departmentIndex, int subIndex)

@@ -49,10 +49,8 @@ public class ZhaoPin_Info_Panel : MonoBehaviour
         // need 1080 units.
         int elementInterval = 90;
 
-        GameObject[] element = new GameObject[totalElmentAmount];
-    
         // Rows are created only once, from the list count at Start.
-        element = UIRootManager.GetInstance().SetScrollViewElements(scroll_prefab, scroll_prefab_parent, this.gameObject, totalElmentAmount, elementInterval);
+        GameObject[] element = UIRootManager.GetInstance().SetScrollViewElements(scroll_prefab, scroll_prefab_parent, this.gameObject, totalElmentAmount, elementInterval);
         elementScripts = new ZhaoPin_InfoElement[totalElmentAmount];
         //赋值
         for (int i = 0; i < totalElmentAmount; i++)
