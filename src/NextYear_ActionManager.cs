@@ -159,11 +159,9 @@ public class NextYear_ActionManager : MonoBehaviour {
 		// Day 30 always fires and opens prefab 0 every month.
 		eventDate[29] = true;
 
-		int n_j = day;
-
 		// Fixed days take priority over the plain roll. Only they also hide the in-progress
 		// marker; the else branch pauses the clock but leaves the marker showing.
-		if (n_j == 11 && eventDate[n_j - 1] == true)
+		if (day == 11 && eventDate[day - 1] == true)
 		{
 			SetActionPanelActive(2);
 			// Stops Update from advancing days until the panel calls MonthPlanContinue.
@@ -171,20 +169,20 @@ public class NextYear_ActionManager : MonoBehaviour {
 			nextYearObj.transform.Find("NextYear_ZhanLueZhong").gameObject.SetActive(false);
 
 		}
-		else if (n_j == 20 && eventDate[n_j - 1] == true)
+		else if (day == 20 && eventDate[day - 1] == true)
 		{
 			SetActionPanelActive(4);
 			eventContinued = false;
 			nextYearObj.transform.Find("NextYear_ZhanLueZhong").gameObject.SetActive(false);
 
 		}
-		else if (n_j == 29 && eventDate[n_j - 1] == true)
+		else if (day == 29 && eventDate[day - 1] == true)
 		{
 			SetActionPanelActive(3);
 			eventContinued = false;
 			nextYearObj.transform.Find("NextYear_ZhanLueZhong").gameObject.SetActive(false);
 		}
-		else if (n_j == 30 && eventDate[n_j - 1] == true)
+		else if (day == 30 && eventDate[day - 1] == true)
 		{
 			SetActionPanelActive(0);
 			eventContinued = false;
@@ -192,7 +190,7 @@ public class NextYear_ActionManager : MonoBehaviour {
 		}
 		else
 		{
-			if (eventDate[n_j - 1] == true)
+			if (eventDate[day - 1] == true)
 			{
 				SetActionPanelActive(1);
 				eventContinued = false;

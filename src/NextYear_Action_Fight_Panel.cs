@@ -54,66 +54,66 @@ public class NextYear_Action_Fight_Panel : MonoBehaviour {
 	{
 		// Builds a random rival chef with ability 70 to 99, since the int Random.Range excludes
 		// its upper bound.
-		ZhaoPin rD_info = new ZhaoPin();
-		rD_info.name = GameDataManager.GetRandomRenWuName();
-		rD_info.skill = GameDataManager.GetRandomSkillName();
-		int t1 = GameDataManager.GetRandomDepartmentIndex();
-		rD_info.department = GameTextManager.departmentName[t1];
-		rD_info.departmentIndex = t1;
-		rD_info.ability = UnityEngine.Random.Range(70, 100);
+		ZhaoPin rival = new ZhaoPin();
+		rival.name = GameDataManager.GetRandomRenWuName();
+		rival.skill = GameDataManager.GetRandomSkillName();
+		int departmentIndex = GameDataManager.GetRandomDepartmentIndex();
+		rival.department = GameTextManager.departmentName[departmentIndex];
+		rival.departmentIndex = departmentIndex;
+		rival.ability = UnityEngine.Random.Range(70, 100);
 
-		int t_11_1 = UnityEngine.Random.Range(0, GameTextManager.group_name_1.Count);
-		int t_11_2 = UnityEngine.Random.Range(0, GameTextManager.group_name_2.Count);
-		int t_11_3 = UnityEngine.Random.Range(0, GameTextManager.group_name_3.Count);
-		string group_name_11 = GameTextManager.group_name_1[t_11_1];
-		string group_name_12 = GameTextManager.group_name_2[t_11_2];
-		string group_name_13 = GameTextManager.group_name_3[t_11_3];
+		int randomFront = UnityEngine.Random.Range(0, GameTextManager.group_name_1.Count);
+		int randomMiddle = UnityEngine.Random.Range(0, GameTextManager.group_name_2.Count);
+		int randomLast = UnityEngine.Random.Range(0, GameTextManager.group_name_3.Count);
+		string front = GameTextManager.group_name_1[randomFront];
+		string middle = GameTextManager.group_name_2[randomMiddle];
+		string last = GameTextManager.group_name_3[randomLast];
 		// group_name_3 is picked but not used in the school name.
-		string str_11_name = group_name_11 + group_name_12 + "大学" + "食堂";
-		label_info_1.text = "来自" + str_11_name + "的[FCFD0B]" + rD_info.department + "[FFFFFF]的，" + rD_info.name + "厨师，不讲武德，打算和我方的厨师切磋一下厨艺。我们是否应战？";
+		string schoolName = front + middle + "大学" + "食堂";
+		label_info_1.text = "来自" + schoolName + "的[FCFD0B]" + rival.department + "[FFFFFF]的，" + rival.name + "厨师，不讲武德，打算和我方的厨师切磋一下厨艺。我们是否应战？";
 
-		List<ZhaoPin> d_info = GameDataManager.Get_department_peopleList(rD_info.departmentIndex);
-		int index_11 = 0;
-		int maxNum_11 = 0;
+		List<ZhaoPin> departmentPeopleList = GameDataManager.Get_department_peopleList(rival.departmentIndex);
+		int maxIndex = 0;
+		int maxAbility = 0;
 		// Picks our strongest chef in the same department. The first one wins a tie because the
 		// test is strictly greater.
-		for (int i = 0; i < d_info.Count; i++)
+		for (int i = 0; i < departmentPeopleList.Count; i++)
 		{
-			if (d_info[i].ability > maxNum_11)
+			if (departmentPeopleList[i].ability > maxAbility)
 			{
-				maxNum_11 = d_info[i].ability;
-				index_11 = i;
+				maxAbility = departmentPeopleList[i].ability;
+				maxIndex = i;
 			}
 		}
 		// With no chef in that department, our score is 0 and the rival always wins.
-		if (d_info.Count > 0)
+		if (departmentPeopleList.Count > 0)
 		{
-			ZhaoPin me_11 = d_info[index_11];
-			label_info_2.text = "我方[FCFD0B]" + rD_info.department + "[FFFFFF]厨师：";
-			label_info_3.text = "[1CFF00]"+me_11.name + "   " + me_11.skill + "   " + me_11.ability;
+			ZhaoPin ourChef = departmentPeopleList[maxIndex];
+			label_info_2.text = "我方[FCFD0B]" + rival.department + "[FFFFFF]厨师：";
+			label_info_3.text = "[1CFF00]"+ourChef.name + "   " + ourChef.skill + "   " + ourChef.ability;
 
-			enemyScore = rD_info.ability;
-			meScore = me_11.ability;
+			enemyScore = rival.ability;
+			meScore = ourChef.ability;
 
-			result_info_1_1.text = "对方" + rD_info.department + "厨师：";
-			result_info_1_2.text = rD_info.name + "   " + rD_info.skill + "   " + rD_info.ability;
+			result_info_1_1.text = "对方" + rival.department + "厨师：";
+			result_info_1_2.text = rival.name + "   " + rival.skill + "   " + rival.ability;
 			result_info_1_3.text = "能力：" + enemyScore;
-			result_info_2_1.text = "我方" + me_11.department + "厨师：";
-			result_info_2_2.text = me_11.name + "   " + me_11.skill + "   " + me_11.ability;
+			result_info_2_1.text = "我方" + ourChef.department + "厨师：";
+			result_info_2_2.text = ourChef.name + "   " + ourChef.skill + "   " + ourChef.ability;
 			result_info_2_3.text = "能力：" + meScore;
 		}
 		else
 		{
-			label_info_2.text = "我方[FCFD0B]" + rD_info.department + "[FFFFFF]厨师：";
+			label_info_2.text = "我方[FCFD0B]" + rival.department + "[FFFFFF]厨师：";
 			label_info_3.text = "无";
 
-			enemyScore = rD_info.ability;
+			enemyScore = rival.ability;
 			meScore = 0;
 
-			result_info_1_1.text = "对方" + rD_info.department + "厨师：";
-			result_info_1_2.text = rD_info.name + "   " + rD_info.skill + "   " + rD_info.ability;
+			result_info_1_1.text = "对方" + rival.department + "厨师：";
+			result_info_1_2.text = rival.name + "   " + rival.skill + "   " + rival.ability;
 			result_info_1_3.text = "能力：" + enemyScore;
-			result_info_2_1.text = "我方" + rD_info.department + "厨师：";
+			result_info_2_1.text = "我方" + rival.department + "厨师：";
 			result_info_2_2.text = "无";
 			result_info_2_3.text = "能力：" + meScore;
 		}

@@ -42,7 +42,7 @@ public class NextYear_Action_Shijian_Panel : MonoBehaviour
         int level = GameDataManager.gameData.buluo_level;
 
         int money = UnityEngine.Random.Range(level * 10, level * 500);
-        int v = UnityEngine.Random.Range(level, level * 5);
+        int shengwang = UnityEngine.Random.Range(level, level * 5);
 
         int dpm = UnityEngine.Random.Range(1, (level * 2) + 1) - 1; 
         if(dpm < 0)
@@ -56,62 +56,62 @@ public class NextYear_Action_Shijian_Panel : MonoBehaviour
         int eventType = 0;
         string ccol = GameTextManager.abilityColor[1];
         if (whichEvent == 0) {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + v);
-            label_info.text = "在城市的大学食堂评级中，我食堂脱颖而出，荣获最洁厕所奖，提高了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + shengwang);
+            label_info.text = "在城市的大学食堂评级中，我食堂脱颖而出，荣获最洁厕所奖，提高了" + ccol + shengwang + "声望。";
             eventType = 1;
         }
         else if (whichEvent == 1)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + v);
-            label_info.text = "在城市的大学食堂厨艺大赛中，我食堂脱颖而出，荣获最暗黑料理奖，提高了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + shengwang);
+            label_info.text = "在城市的大学食堂厨艺大赛中，我食堂脱颖而出，荣获最暗黑料理奖，提高了" + ccol + shengwang + "声望。";
             eventType = 1;
         }
         else if (whichEvent == 2)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + v);
-            label_info.text = "我食堂的耗子尾汁受到了学生们的好评，提高了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + shengwang);
+            label_info.text = "我食堂的耗子尾汁受到了学生们的好评，提高了" + ccol + shengwang + "声望。";
             eventType = 1;
         }
         else if (whichEvent == 3)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + v);
-            label_info.text = "瓜子哥常年嗑瓜子，舌头上犯了痔疮。在吃了我食堂的暗黑料理，耗子尾汁之后，获得了治愈。我食堂提高了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + shengwang);
+            label_info.text = "瓜子哥常年嗑瓜子，舌头上犯了痔疮。在吃了我食堂的暗黑料理，耗子尾汁之后，获得了治愈。我食堂提高了" + ccol + shengwang + "声望。";
             eventType = 1;
 
         }else if (whichEvent == 4)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() - v);
-            label_info.text = "我食堂从蒙古学成归来的老厨师，选用长白山的野人参做汤引子，分兵七路找到你，喝一个拉一个。我食堂降低了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() - shengwang);
+            label_info.text = "我食堂从蒙古学成归来的老厨师，选用长白山的野人参做汤引子，分兵七路找到你，喝一个拉一个。我食堂降低了" + ccol + shengwang + "声望。";
             eventType = 2;
         }
         else if (whichEvent == 5)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() - v);
-            label_info.text = "我食堂最新研发的大蒜果汁，学生普遍反映味道太冲。我院降低了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() - shengwang);
+            label_info.text = "我食堂最新研发的大蒜果汁，学生普遍反映味道太冲。我院降低了" + ccol + shengwang + "声望。";
             eventType = 2;
         }
         else if (whichEvent == 6)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() - v);
-            label_info.text = "发生什么事了？目前市面上无法抓到足够的耗子来做尾汁，造成学生们的怨声载道。我院降低了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() - shengwang);
+            label_info.text = "发生什么事了？目前市面上无法抓到足够的耗子来做尾汁，造成学生们的怨声载道。我院降低了" + ccol + shengwang + "声望。";
             eventType = 2;
         }
         else if (whichEvent == 7)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + v);
-            label_info.text = "发生什么事了？一看，哦，原来是200多斤的英国大力士留学生，在饮用了我食堂研发的减肥果汁后成功腹泻减肥。我院提高了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + shengwang);
+            label_info.text = "发生什么事了？一看，哦，原来是200多斤的英国大力士留学生，在饮用了我食堂研发的减肥果汁后成功腹泻减肥。我院提高了" + ccol + shengwang + "声望。";
             eventType = 1;
         }
         else if (whichEvent == 8)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + v);
-            label_info.text = "我食堂的新菜炭烤母猪蹄受到了学生的好评。我院提高了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + shengwang);
+            label_info.text = "我食堂的新菜炭烤母猪蹄受到了学生的好评。我院提高了" + ccol + shengwang + "声望。";
             eventType = 1;
         }
         else if (whichEvent == 9)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + v);
-            label_info.text = "乱世巨星王X泽光临我食堂，并品尝了招牌菜葱爆羊肉饭。哎呀，真香！我院提高了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + shengwang);
+            label_info.text = "乱世巨星王X泽光临我食堂，并品尝了招牌菜葱爆羊肉饭。哎呀，真香！我院提高了" + ccol + shengwang + "声望。";
             eventType = 1;
         }
         else if (whichEvent == 10)
@@ -248,110 +248,110 @@ public class NextYear_Action_Shijian_Panel : MonoBehaviour
         }
         else if (whichEvent == 32)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + v);
-            label_info.text = "我食堂的盛菜大妈，普遍对待患者认真温柔，获得了良好的风评。提高了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + shengwang);
+            label_info.text = "我食堂的盛菜大妈，普遍对待患者认真温柔，获得了良好的风评。提高了" + ccol + shengwang + "声望。";
             eventType = 1;
         }
         else if (whichEvent == 33)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + v);
-            label_info.text = "今日的新菜，蛤蟆炖土豆，作为一道美容菜，获得了女生们的集体欢迎。提高了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + shengwang);
+            label_info.text = "今日的新菜，蛤蟆炖土豆，作为一道美容菜，获得了女生们的集体欢迎。提高了" + ccol + shengwang + "声望。";
             eventType = 1;
         }
         else if (whichEvent == 34)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() - v);
-            label_info.text = "食堂取消了一次性筷子和餐巾纸，导致学生有所抱怨。我院损失了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() - shengwang);
+            label_info.text = "食堂取消了一次性筷子和餐巾纸，导致学生有所抱怨。我院损失了" + ccol + shengwang + "声望。";
             eventType = 2;
         }
         else if (whichEvent == 35)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + v);
-            label_info.text = "今日的主菜是臭鳜鱼，这种纯粹的臭，令人回味无穷。我院获得了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + shengwang);
+            label_info.text = "今日的主菜是臭鳜鱼，这种纯粹的臭，令人回味无穷。我院获得了" + ccol + shengwang + "声望。";
             eventType = 1;
         }
         else if (whichEvent == 36)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() - v);
-            label_info.text = "今日的主菜是西瓜炖苦瓜，学生们普遍表示只有瓜娃子才吃。损失了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() - shengwang);
+            label_info.text = "今日的主菜是西瓜炖苦瓜，学生们普遍表示只有瓜娃子才吃。损失了" + ccol + shengwang + "声望。";
             eventType = 2;
         }
         else if (whichEvent == 37)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + v);
-            label_info.text = "我食堂的盛饭阿姨，德艺双馨，盛饭时从来手不抖。获得了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + shengwang);
+            label_info.text = "我食堂的盛饭阿姨，德艺双馨，盛饭时从来手不抖。获得了" + ccol + shengwang + "声望。";
             eventType = 1;
         }
         else if (whichEvent == 38)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + v);
-            label_info.text = "今日的主菜是，火龙果莴笋炒鸡肉，学生们普遍表示真香。获得了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + shengwang);
+            label_info.text = "今日的主菜是，火龙果莴笋炒鸡肉，学生们普遍表示真香。获得了" + ccol + shengwang + "声望。";
             eventType = 1;
         }
         else if (whichEvent == 39)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() - v);
-            label_info.text = "今日的主菜是，橘子炒西兰花，学生们普遍表示垃圾桶在哪里？损失了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() - shengwang);
+            label_info.text = "今日的主菜是，橘子炒西兰花，学生们普遍表示垃圾桶在哪里？损失了" + ccol + shengwang + "声望。";
             eventType = 2;
         }
         else if (whichEvent == 40)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + v);
-            label_info.text = "清洁的洗手间，提供了良好的就餐环境。获得了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + shengwang);
+            label_info.text = "清洁的洗手间，提供了良好的就餐环境。获得了" + ccol + shengwang + "声望。";
             eventType = 1;
         }
         else if (whichEvent == 41)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + v);
-            label_info.text = "清洁的洗手间，绿色的植物，美貌的护士，提供了良好的就医环境。我院获得了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + shengwang);
+            label_info.text = "清洁的洗手间，绿色的植物，美貌的护士，提供了良好的就医环境。我院获得了" + ccol + shengwang + "声望。";
             eventType = 1;
         }
         else if (whichEvent == 42)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() - v);
-            label_info.text = "垃圾桶不足，导致很学生无法及时倒掉今日的主菜，草莓炒芹菜。我院损失了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() - shengwang);
+            label_info.text = "垃圾桶不足，导致很学生无法及时倒掉今日的主菜，草莓炒芹菜。我院损失了" + ccol + shengwang + "声望。";
             eventType = 2;
         }
         else if (whichEvent == 43)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() - v);
-            label_info.text = "很多学生没有品味，无法欣赏今日的新菜，蚂蚁蒸鸡蛋，导致我食堂风评变差。损失了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() - shengwang);
+            label_info.text = "很多学生没有品味，无法欣赏今日的新菜，蚂蚁蒸鸡蛋，导致我食堂风评变差。损失了" + ccol + shengwang + "声望。";
             eventType = 2;
         }
         else if (whichEvent == 44)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() - v);
-            label_info.text = "很多学生没有品味，无法欣赏今日的新菜，橘子炒尖椒，导致我食堂风评变差。损失了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() - shengwang);
+            label_info.text = "很多学生没有品味，无法欣赏今日的新菜，橘子炒尖椒，导致我食堂风评变差。损失了" + ccol + shengwang + "声望。";
             eventType = 2;
         }
         else if (whichEvent == 45)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() - v);
-            label_info.text = "有学生抱怨我食堂的膳食价格过于昂贵，菜多肉少，导致风评变差。损失了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() - shengwang);
+            label_info.text = "有学生抱怨我食堂的膳食价格过于昂贵，菜多肉少，导致风评变差。损失了" + ccol + shengwang + "声望。";
             eventType = 2;
         }
         else if (whichEvent == 46)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + v);
-            label_info.text = "良好的管理，出色的烹饪水平，使我食堂登上了头条新闻。提升了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + shengwang);
+            label_info.text = "良好的管理，出色的烹饪水平，使我食堂登上了头条新闻。提升了" + ccol + shengwang + "声望。";
             eventType = 1;
         }
         else if (whichEvent == 47)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + v);
-            label_info.text = "生活的滋味不仅有苦，还有甜，我食堂的这道新菜，哈密瓜炒苦瓜，让学生品尝到了人生百味。提升了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + shengwang);
+            label_info.text = "生活的滋味不仅有苦，还有甜，我食堂的这道新菜，哈密瓜炒苦瓜，让学生品尝到了人生百味。提升了" + ccol + shengwang + "声望。";
             eventType = 1;
         }
         else if (whichEvent == 48)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + v);
-            label_info.text = "我食堂的新菜，橙子炖排骨，补充了排骨的维生素C，酸酸甜甜，橙子味十足，学生吃后赞不绝口。提升了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() + shengwang);
+            label_info.text = "我食堂的新菜，橙子炖排骨，补充了排骨的维生素C，酸酸甜甜，橙子味十足，学生吃后赞不绝口。提升了" + ccol + shengwang + "声望。";
             eventType = 1;
         }
         else if (whichEvent == 49)
         {
-            GameDataManager.SetShengWang(GameDataManager.GetShengWang() - v);
-            label_info.text = "很多学生表示，在吃了我食堂的今日新菜，土豆泥炒南瓜泥后，上厕所解不出来。我院损失了" + ccol + v + "声望。";
+            GameDataManager.SetShengWang(GameDataManager.GetShengWang() - shengwang);
+            label_info.text = "很多学生表示，在吃了我食堂的今日新菜，土豆泥炒南瓜泥后，上厕所解不出来。我院损失了" + ccol + shengwang + "声望。";
             eventType = 2;
         }
 
@@ -371,7 +371,7 @@ public class NextYear_Action_Shijian_Panel : MonoBehaviour
                 {
                     label_info.text += "\r\n\r\n" + "[ffffff]并且，我食堂的" + whichLeader.department + "的" + whichLeader.name + "厨师发动"+ skillCol + whichLeader.skill  +"[ffffff]技能，额外增加了" + "双倍的声望。";
 
-                    GameDataManager.SetShengWang(GameDataManager.GetShengWang() + v);
+                    GameDataManager.SetShengWang(GameDataManager.GetShengWang() + shengwang);
                 }
             }
         }else if(eventType == 2)
@@ -382,7 +382,7 @@ public class NextYear_Action_Shijian_Panel : MonoBehaviour
                 {
                     label_info.text += "\r\n\r\n[ffffff]还好我食堂的" + whichLeader.department + "的" + whichLeader.name + "厨师发动" + skillCol + whichLeader.skill + "[ffffff]技能，化解了这场危机。声望不降低。";
 
-                    GameDataManager.SetShengWang(GameDataManager.GetShengWang() + v);
+                    GameDataManager.SetShengWang(GameDataManager.GetShengWang() + shengwang);
                 }
             }
 
@@ -392,7 +392,7 @@ public class NextYear_Action_Shijian_Panel : MonoBehaviour
                 {
                     label_info.text += "\r\n\r\n[ffffff]额，" + whichLeader.department + "的" + whichLeader.name + "厨师的" + skillCol + whichLeader.skill + "[ffffff]性格恶化了事件，导致声望双倍降低。";
 
-                    GameDataManager.SetShengWang(GameDataManager.GetShengWang() - v);
+                    GameDataManager.SetShengWang(GameDataManager.GetShengWang() - shengwang);
                 }
             }
         }else if(eventType == 3)

@@ -55,13 +55,13 @@ public class NextYear_Action_ZongJie_Panel : MonoBehaviour
     public void SetInfo()
     {
         // Thousands-separated format, e.g. 1234567 becomes "1,234,567"; zero shows as "0".
-        string dise = "#,##0";
+        string fmt = "#,##0";
         //Buluo
-        label_buluo_salaryTotal.text = "¥" + GameDataManager.gameData.buluo_salaryTotal.ToString(dise);
-        label_buluo_costTotal.text = "¥" + GameDataManager.gameData.buluo_costTotal.ToString(dise);
-        label_buluo_incomeTotal.text = "¥" + GameDataManager.gameData.buluo_incomeTotal.ToString(dise);
-        label_buluo_profitTotal.text = "¥" + GameDataManager.gameData.buluo_profitTotal.ToString(dise);
-        label_buluo_peopleCured.text = GameDataManager.gameData.buluo_peopleCured.ToString(dise);
+        label_buluo_salaryTotal.text = "¥" + GameDataManager.gameData.buluo_salaryTotal.ToString(fmt);
+        label_buluo_costTotal.text = "¥" + GameDataManager.gameData.buluo_costTotal.ToString(fmt);
+        label_buluo_incomeTotal.text = "¥" + GameDataManager.gameData.buluo_incomeTotal.ToString(fmt);
+        label_buluo_profitTotal.text = "¥" + GameDataManager.gameData.buluo_profitTotal.ToString(fmt);
+        label_buluo_peopleCured.text = GameDataManager.gameData.buluo_peopleCured.ToString(fmt);
 
         // Totals are zeroed and saved right after they are shown, so each enable reports only what
         // built up since the last one. Re-enabling the panel shows the cleared values.
@@ -128,7 +128,7 @@ public class NextYear_Action_ZongJie_Panel : MonoBehaviour
 
                 if (shengyun_money > 0)
                 {
-                    label_need_money.text = "¥" + shengyun_money.ToString(dise);
+                    label_need_money.text = "¥" + shengyun_money.ToString(fmt);
                 }
                 else
                 {
@@ -137,7 +137,7 @@ public class NextYear_Action_ZongJie_Panel : MonoBehaviour
 
                 if (shengyun_shengwang > 0)
                 {
-                    label_need_shengwang.text = shengyun_shengwang.ToString(dise);
+                    label_need_shengwang.text = shengyun_shengwang.ToString(fmt);
                 }
                 else
                 {

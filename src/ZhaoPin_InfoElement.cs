@@ -62,7 +62,7 @@ public class ZhaoPin_InfoElement : MonoBehaviour
     public void ClickBtn_zhaoPin()
     {
         //判断这个部门是否已经招到上限了
-        List<ZhaoPin> python = GameDataManager.Get_department_peopleList(GameDataManager.gameData.buluo_zhaopin[mIndex].departmentIndex);
+        List<ZhaoPin> departmentPeopleList = GameDataManager.Get_department_peopleList(GameDataManager.gameData.buluo_zhaopin[mIndex].departmentIndex);
 
         // Levels start at 1 but the limit table starts at 0, so level 1 reads
         // departmentPeopleLimit[0]. A level of 0, or one beyond the table, throws.
@@ -70,13 +70,13 @@ public class ZhaoPin_InfoElement : MonoBehaviour
         int peopleLimit_ForCurrentDepartment = GameTextManager.departmentPeopleLimit[cengShu];
 
         // For a full department, only a notice is shown and the candidate list stays unchanged.
-        if (python.Count >= peopleLimit_ForCurrentDepartment)
+        if (departmentPeopleList.Count >= peopleLimit_ForCurrentDepartment)
         {
             GameObject gameEventNotifyAlready = UIRootManager.InstantiateUI(gameEventNotify, buLuoEvents.gameObject, buLuoEvents.transform.localPosition);
             gameEventNotifyAlready.SetActive(true);
             gameEventNotifyAlready.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
             gameEventNotifyAlready.transform.localPosition = new Vector3(380f, -437f, 0);
-            string eventName_start = "招聘"; ;
+            string eventName_start = "招聘";
             string eventName_end = GameDataManager.gameData.buluo_zhaopin[mIndex].department + "的厨师数量已经达到上限。升级食堂等级可以增加每个区的厨师上限。";
             gameEventNotifyAlready.transform.Find("GameEvenNotify_Panel").GetComponent<GameEvenNotify_Panel>().SetUI(eventName_start, eventName_end);
             return;
@@ -85,7 +85,7 @@ public class ZhaoPin_InfoElement : MonoBehaviour
         gameEventNotifyContainer.SetActive(true);
         gameEventNotifyContainer.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
         gameEventNotifyContainer.transform.localPosition = new Vector3(380f, -437f, 0);
-        string eventName = "招聘"; ;
+        string eventName = "招聘";
         string eventDesciprtion = GameDataManager.gameData.buluo_zhaopin[mIndex].name + "厨师已经加入了我食堂的" + GameDataManager.gameData.buluo_zhaopin[mIndex].department + "。";
         gameEventNotifyContainer.transform.Find("GameEvenNotify_Panel").GetComponent<GameEvenNotify_Panel>().SetUI(eventName, eventDesciprtion);
         
