@@ -607,9 +607,8 @@ public class GameDataManager : MonoBehaviour
     }
 
     //升级部门
-    public static void AddDepartmentLevel(int index)
+    public static void AddDepartmentLevel(int i)
     {
-        int i = index;
         //保存现有数据
         Department newDepartment = new Department();
         newDepartment.name = gameData.buluo_department[i].name;
@@ -640,9 +639,8 @@ public class GameDataManager : MonoBehaviour
     }
 
     //升级设施
-    public static void AddBuildingLevel(int index)
+    public static void AddBuildingLevel(int i)
     {
-        int i = index;
         //保存现有数据
         Building newBuilding = new Building();
         newBuilding.name = gameData.buluo_building[i].name;
@@ -961,7 +959,7 @@ public class GameDataManager : MonoBehaviour
         {
             // The building total is shared evenly among the open departments. For example, a total
             // of 120 across 4 departments gives 30 each.
-            float outsideContribution = ((float)gameData.buluo_zhaolanDaily / (float)departmentTotal);
+            float outsideContribution = ((float)gameData.buluo_zhaolanDaily / departmentTotal);
             float insideContributionA = gameData.buluo_department[i].earnPer;
             float insideContributionB = 0;
             List<ZhaoPin> mList = Get_department_peopleList(i);

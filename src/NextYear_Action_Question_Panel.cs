@@ -978,6 +978,6 @@ public class NextYear_Action_Question_Panel : MonoBehaviour
 		NextYear_ActionManager.GetInstance().MonthPlanContinue();
 		// The parent object is destroyed, not this one, so the whole panel is removed with it.
 		// Unity defers the destroy to the end of the frame, so the calls above finish first.
-		UnityEngine.Object.Destroy(base.gameObject.transform.parent.gameObject);
+		Destroy(gameObject.transform.parent.gameObject);
 	}
 }

@@ -81,7 +81,7 @@ public class UIRootManager : MonoBehaviour
         ScrollViewBoxCollider = thisGameObject.transform.Find("Scroll View/ScrollViewCollider_sprite").GetComponent<BoxCollider>();
         // Stretches the collider sprite to cover the whole list but never below its authored
         // height. For example, 10 items at 90 spacing over a 450-high collider give a scale of 2.
-        float appropriateScale = (float)(totalElmentAmount * elementInterval) / (float)(ScrollViewBoxCollider.size.y);
+        float appropriateScale = (float)(totalElmentAmount * elementInterval) / ScrollViewBoxCollider.size.y;
         if (appropriateScale < 1)
         {
             appropriateScale = 1;
